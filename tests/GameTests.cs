@@ -1,0 +1,194 @@
+using UnityEngine;
+using Xunit;
+
+//the engine stand-in holds one scene for the whole process, so the tests run one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test loads the example's scene, fixes the draws with a seed, sets the board where it needs
+/// to and plays through the buttons, as the player does. A seed's rolls are named beside it: D for
+/// a click on the dice, A for an AI turn.
+/// </summary>
+public class GameTests
+{
+    [Fact]
+    public void DiceShowsItsRollAndOffersThePieces()
+    {
+        GameScene scene = Load(14); //D3
+
+        Assert.Null(scene.Click("d"));
+
+        Assert.Equal("3", scene.NumberShown);
+        Assert.Equal(3u, scene["RNG"].GetComponent<RandomNumberGen>().result);
+        Assert.False(scene["RNG"].active);
+        Assert.Equal("0123456", ButtonsShown(scene));
+        Assert.Equal("the dice is hidden", scene.Click("d"));
+    }
+
+    [Fact]
+    public void WhiteMoveTakesPieceAndButtonToTheRolledSquare()
+    {
+        GameScene scene = Load(14); //D3 A2
+
+        scene.Click("d");
+        scene.Click("2");
+
+        Assert.Equal(3u, White(scene, 2).currentPos);
+        AssertAt(scene["WhitePiece2"], -7.5f, -0.5f, 3);
+        AssertAt(scene["button2"], -478.16f, -285.9f, 2.436f);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void RejectedWhiteMoveGivesThePieceButtonsBack()
+    {
+        GameScene scene = Load(14); //D3
+        White(scene, 1).currentPos = 3;
+        White(scene, 2).currentPos = 13;
+        White(scene, 3).currentPos = 5;
+        PlaceBlack(scene, 0, 8);
+        scene.Click("d");
+
+        //onto a white piece, past 15, onto a black piece on the rosette 8
+        foreach (int piece in new[] { 0, 2, 3 })
+        {
+            uint square = White(scene, piece).currentPos;
+
+            Assert.Null(scene.Click(piece.ToString()));
+
+            Assert.Equal(square, White(scene, piece).currentPos);
+            Assert.Equal("0123456", ButtonsShown(scene));
+        }
+        Assert.Equal(8u, Black(scene, 0).currentPos);
+    }
+
+    [Fact]
+    public void WhiteRosetteGivesTheDiceBack()
+    {
+        GameScene scene = Load(6); //D4
+
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(4u, White(scene, 0).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
+        for (int i = 0; i < 7; i++)
+        {
+            Assert.Equal(0u, Black(scene, i).currentPos);
+        }
+    }
+
+    [Fact]
+    public void WhiteCaptureSendsTheBlackPieceHomeAndShowsItsIcon()
+    {
+        GameScene scene = Load(14); //D3 A2
+        White(scene, 0).currentPos = 3;
+        PlaceBlack(scene, 0, 1); //the AI moves this one on, not the captured piece
+        PlaceBlack(scene, 2, 6);
+        scene["BlackPiece2"].transform.position = new Vector3(-7.5f, -0.5f, 6);
+
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(6u, White(scene, 0).currentPos);
+        Assert.Equal(0u, Black(scene, 2).currentPos);
+        AssertAt(scene["BlackPiece2"], -7, -2.5f, 12);
+        Assert.True(scene["icon12"].active);
+    }
+
+    [Fact]
+    public void AITurnPrefersACaptureAndMovesByItsOwnRoll()
+    {
+        GameScene scene = Load(1); //D1 A2
+        PlaceBlack(scene, 0, 1);
+        PlaceBlack(scene, 3, 3);
+        White(scene, 1).currentPos = 5;
+        scene["WhitePiece1"].transform.position = new Vector3(-10.5f, -0.5f, 6);
+        scene["button1"].GetComponent<RectTransform>().localPosition = new Vector3(-481.09f, -285.9f, 5.52f);
+
+        scene.Click("d");
+        scene.Click("6");
+
+        Assert.Equal("2", scene.NumberShown);
+        Assert.Equal(5u, Black(scene, 3).currentPos);
+        Assert.Equal(1u, Black(scene, 0).currentPos);
+        Assert.Equal(0u, White(scene, 1).currentPos);
+        AssertAt(scene["WhitePiece1"], -7, -2.5f, 0);
+        AssertAt(scene["button1"], -477.5f, -287.5f, -0.5f);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void BlackRosettePlaysAgainAndIconsFollowLeavingHomeAndFinishing()
+    {
+        GameScene scene = Load(134); //D1 A4 A2
+        PlaceBlack(scene, 6, 13);
+
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(4u, Black(scene, 0).currentPos);
+        Assert.False(scene["icon10"].active);
+        Assert.Equal(15u, Black(scene, 6).currentPos);
+        Assert.True(scene["icon6"].active);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void RollOfZeroPassesTheTurn()
+    {
+        GameScene scene = Load(9); //D0 A2
+
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(0u, White(scene, 0).currentPos);
+        Assert.Equal(2u, Black(scene, 0).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    static GameScene Load(int seed)
+    {
+        Random.InitState(seed);
+        return new GameScene();
+    }
+
+    static WhitePieceMovement White(GameScene scene, int i)
+    {
+        return scene[i == 0 ? "WhitePiece" : "WhitePiece" + i].GetComponent<WhitePieceMovement>();
+    }
+
+    static BlackPieceMovement Black(GameScene scene, int i)
+    {
+        return scene[i == 0 ? "BlackPiece" : "BlackPiece" + i].GetComponent<BlackPieceMovement>();
+    }
+
+    //a black piece that left home on an earlier turn
+    static void PlaceBlack(GameScene scene, int i, uint square)
+    {
+        Black(scene, i).currentPos = square;
+        Black(scene, i).onBoard = square != 15;
+        scene["icon1" + i].SetActive(false);
+        scene["icon" + i].SetActive(square == 15);
+    }
+
+    //"dice" if the dice button shows, then the numbers of the piece buttons that show
+    static string ButtonsShown(GameScene scene)
+    {
+        string shown = scene.Shown("diceButton") ? "dice" : "";
+        for (int i = 0; i < 7; i++)
+        {
+            if (scene.Shown("button" + i))
+            {
+                shown += i;
+            }
+        }
+        return shown;
+    }
+
+    static void AssertAt(GameObject gameObject, float x, float y, float z)
+    {
+        Vector3 position = gameObject.transform.position;
+        Assert.Equal((x, y, z), (position.x, position.y, position.z));
+    }
+}
