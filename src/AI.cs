@@ -18,6 +18,10 @@ public class AI : MonoBehaviour
     /// Update until it is reactivated.
     /// </summary>
     public GameObject self;
+    /// <summary>
+    /// Shown when no piece can be chosen, so that the turn goes back to the player.
+    /// </summary>
+    public GameObject diceButton;
     
     /// <summary>
     /// White pieces are only read here and never enabled.
@@ -79,7 +83,8 @@ public class AI : MonoBehaviour
     bool onBoard6;
 
     /// <summary>
-    /// A single true flag names the piece to move; if all are false, no piece is enabled this turn.
+    /// A single true flag names the piece to move; if all are false, no piece is enabled this turn
+    /// and the dice button is shown instead.
     /// </summary>
     bool move0;
     bool move1; bool move2; bool move3; bool move4; bool move5; bool move6;
@@ -1025,9 +1030,9 @@ public class AI : MonoBehaviour
         Thread.Sleep(Random.Range(1000, 1500));
         // At most one flag can be true, because every tier above is one else-if chain that sets a
         // single flag. Enabling that piece's BlackPieceMovement is the only action taken here, and
-        // the move itself is left to that component. Random here is UnityEngine.Random, since
-        // System is not imported. Its int overload excludes the upper bound, so the pause above
-        // lasts 1000 to 1499 ms.
+        // the move itself is left to that component; with no flag set, the dice is given back.
+        // Random here is UnityEngine.Random, since System is not imported. Its int overload
+        // excludes the upper bound, so the pause above lasts 1000 to 1499 ms.
         if      (move0)
            BPiece0.GetComponent<BlackPieceMovement>().enabled = true;
         else if (move1)
@@ -1042,11 +1047,13 @@ public class AI : MonoBehaviour
            BPiece5.GetComponent<BlackPieceMovement>().enabled = true;
         else if (move6)
            BPiece6.GetComponent<BlackPieceMovement>().enabled = true;
+        else
+           diceButton.SetActive(true);
 
         // Deactivating this object stops further Update calls, so each activation gives exactly
         // one decision, one pause and at most one enabled piece. The next AI turn starts only when
-        // something sets this object active again. This line runs even when no flag was set, so a
-        // pass that matches no tier ends the turn without enabling any piece.
+        // something sets this object active again. This line runs even when no flag was set, after
+        // a pass that matches no tier has given the dice back.
         self.SetActive(false);
     }
 }

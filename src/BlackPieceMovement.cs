@@ -135,7 +135,7 @@ public class BlackPieceMovement : MonoBehaviour
       piece3EndX = 7.0f;
       piece4EndX = 10.5f;
       piece5EndX = 9.0f;
-      piece6EndX = -7.5f;
+      piece6EndX = 7.5f;
       tableY = -2.5f;
       tableZ0 = 12.0f;
       tableZ1 = 13.5f;
@@ -706,9 +706,10 @@ public class BlackPieceMovement : MonoBehaviour
         diceButton.SetActive(false);
         AI.SetActive(true);
       }
-      else
+      else if (loseText.active == false)
       {
-      // Without a rosette the dice button comes back so the next roll can be made.
+      // Without a rosette, and unless black has won, the dice button comes back so the next roll
+      // can be made.
       diceButton.SetActive(true);
       }
 

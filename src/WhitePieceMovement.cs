@@ -5,9 +5,9 @@ public class WhitePieceMovement : MonoBehaviour
     public GameObject RNG;
     public GameObject self;
     /// <summary>
-    /// Counts only this component's own arrivals on square 15. It is not shared between pieces.
+    /// Counts the white pieces' arrivals on square 15. It is shared by the seven white pieces.
     /// </summary>
-    private byte finished = 0;
+    private static byte finished = 0;
     public GameObject winText;
     public GameObject numText;
     public GameObject button;
@@ -791,7 +791,7 @@ public class WhitePieceMovement : MonoBehaviour
 
             onRosette = false;
             
-            // finished is a private counter on this component and grows each time this piece's
+            // finished is shared by the seven white pieces and grows each time a white piece's
             // update ends on square 15.
             finished += 1; //one piece has finished
 
@@ -911,7 +911,7 @@ public class WhitePieceMovement : MonoBehaviour
             this.button6.SetActive(false);
             this.diceButton.SetActive(true); 
         }
-        else //if current move is possible, and the piece you moved is NOT on a rosette
+        else if(winText.active == false) //if current move is possible, and the piece you moved is NOT on a rosette, and white hasn't won
         {
             //just get the AI to move if all the current possible moves for the
             //white pieces are bad/impossible/not possible

@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -72,10 +73,7 @@ public class GameTests
 
         Assert.Equal(4u, White(scene, 0).currentPos);
         Assert.Equal("dice", ButtonsShown(scene));
-        for (int i = 0; i < 7; i++)
-        {
-            Assert.Equal(0u, Black(scene, i).currentPos);
-        }
+        AssertNoBlackMoved(scene);
     }
 
     [Fact]
@@ -131,6 +129,7 @@ public class GameTests
         Assert.False(scene["icon10"].active);
         Assert.Equal(15u, Black(scene, 6).currentPos);
         Assert.True(scene["icon6"].active);
+        AssertAt(scene["BlackPiece6"], 7.5f, -2.5f, 13.5f);
         Assert.Equal("dice", ButtonsShown(scene));
     }
 
@@ -147,8 +146,70 @@ public class GameTests
         Assert.Equal("dice", ButtonsShown(scene));
     }
 
+    [Fact]
+    public void WhiteWinEndsTheGame()
+    {
+        GameScene scene = Load(14); //D3
+        SixWhiteHome(scene);
+        White(scene, 6).currentPos = 12;
+        scene.Click("d");
+
+        Assert.Null(scene.Click("6"));
+
+        Assert.True(scene["winText"].active);
+        Assert.Equal("", ButtonsShown(scene));
+        AssertNoBlackMoved(scene);
+    }
+
+    [Fact]
+    public void BlackWinEndsTheGame()
+    {
+        GameScene scene = Load(14); //D3 A2
+        SixBlackHome(scene);
+        PlaceBlack(scene, 6, 13);
+
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(15u, Black(scene, 6).currentPos);
+        Assert.True(scene["loseText"].active);
+        Assert.Equal("", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void LastWhitePieceThatCannotMovePassesTheTurn()
+    {
+        GameScene scene = Load(14); //D3 A2
+        SixWhiteHome(scene);
+        CountWhiteHome(6);
+        White(scene, 6).currentPos = 13;
+
+        scene.Click("d");
+        scene.Click("6");
+
+        Assert.Equal(13u, White(scene, 6).currentPos);
+        Assert.Equal(2u, Black(scene, 0).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void AIWithNoMoveGivesTheDiceBack()
+    {
+        GameScene scene = Load(14); //D3 A2: from 14, 2 is past 15
+        SixBlackHome(scene);
+        PlaceBlack(scene, 6, 14);
+
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(14u, Black(scene, 6).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    //a new scene, with no white piece counted home yet and the draws fixed by the seed
     static GameScene Load(int seed)
     {
+        CountWhiteHome(0);
         Random.InitState(seed);
         return new GameScene();
     }
@@ -170,6 +231,38 @@ public class GameTests
         Black(scene, i).onBoard = square != 15;
         scene["icon1" + i].SetActive(false);
         scene["icon" + i].SetActive(square == 15);
+    }
+
+    //sets the count of white arrivals on 15 that the seven white pieces share
+    static void CountWhiteHome(byte finished)
+    {
+        typeof(WhitePieceMovement).GetField("finished", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, finished);
+    }
+
+    //white pieces 0 to 5 reached 15 on earlier turns, and their buttons moved off the canvas
+    static void SixWhiteHome(GameScene scene)
+    {
+        for (int i = 0; i < 6; i++)
+        {
+            White(scene, i).currentPos = 15;
+            scene["button" + i].GetComponent<RectTransform>().localPosition = new Vector3(-950.5f, -573.5f, -0.5f);
+        }
+    }
+
+    static void SixBlackHome(GameScene scene)
+    {
+        for (int i = 0; i < 6; i++)
+        {
+            PlaceBlack(scene, i, 15);
+        }
+    }
+
+    static void AssertNoBlackMoved(GameScene scene)
+    {
+        for (int i = 0; i < 7; i++)
+        {
+            Assert.Equal(0u, Black(scene, i).currentPos);
+        }
     }
 
     //"dice" if the dice button shows, then the numbers of the piece buttons that show
