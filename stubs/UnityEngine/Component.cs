@@ -6,13 +6,7 @@ namespace UnityEngine
 {
     public class Component : Object
     {
-        GameObject owner;
-
-        public GameObject gameObject
-        {
-            get { return owner; }
-            internal set { owner = value; name = value.name; }
-        }
+        public GameObject gameObject { get; internal set; }
     }
 
     public class Behaviour : Component

@@ -38,7 +38,7 @@ namespace UnityEngine
             active = value;
             if (value && !wasActive)
             {
-                foreach (Component component in components.ToArray())
+                foreach (Component component in components)
                 {
                     if (component is MonoBehaviour behaviour && behaviour.enabled)
                     {
