@@ -146,7 +146,8 @@ public class GameScene
         return description.ToString();
     }
 
-    static string PieceName(string colour, int i)
+    /// <summary>The scene name of piece i of a colour: piece 0 has no digit.</summary>
+    public static string PieceName(string colour, int i)
     {
         return i == 0 ? colour : colour + i;
     }

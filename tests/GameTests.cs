@@ -216,12 +216,12 @@ public class GameTests
 
     static WhitePieceMovement White(GameScene scene, int i)
     {
-        return scene[i == 0 ? "WhitePiece" : "WhitePiece" + i].GetComponent<WhitePieceMovement>();
+        return scene[GameScene.PieceName("WhitePiece", i)].GetComponent<WhitePieceMovement>();
     }
 
     static BlackPieceMovement Black(GameScene scene, int i)
     {
-        return scene[i == 0 ? "BlackPiece" : "BlackPiece" + i].GetComponent<BlackPieceMovement>();
+        return scene[GameScene.PieceName("BlackPiece", i)].GetComponent<BlackPieceMovement>();
     }
 
     //a black piece that left home on an earlier turn
