@@ -532,6 +532,16 @@ public class WhitePieceMovement : MonoBehaviour
             currentPos = lastPos; //if white piece lands on black rosette
         }
 
+        // The white positions are read again now that a refused move is undone, so this piece's own
+        // entry holds the square it stands on, not the refused one.
+        WPiece0Pos = WPiece0.GetComponent<WhitePieceMovement>().currentPos;
+        WPiece1Pos = WPiece1.GetComponent<WhitePieceMovement>().currentPos;
+        WPiece2Pos = WPiece2.GetComponent<WhitePieceMovement>().currentPos;
+        WPiece3Pos = WPiece3.GetComponent<WhitePieceMovement>().currentPos;
+        WPiece4Pos = WPiece4.GetComponent<WhitePieceMovement>().currentPos;
+        WPiece5Pos = WPiece5.GetComponent<WhitePieceMovement>().currentPos;
+        WPiece6Pos = WPiece6.GetComponent<WhitePieceMovement>().currentPos;
+
         //move to the postiion set
         if(currentPos == 0)
         {
@@ -884,59 +894,92 @@ public class WhitePieceMovement : MonoBehaviour
             icon16.SetActive(true);
         }
             
-        // If currentPos equals lastPos after a non-zero roll, the move was rejected, so the player
-        // is given the seven piece buttons to pick another piece, and the dice stays hidden. With
-        // a roll of 0, currentPos also equals lastPos, but this branch is skipped and the turn
-        // passes on through the branches below.
-        if(currentPos == lastPos && num != 0 && finished != 6) //if the movement was impossible, but the dice roll wasn't zero and not all the pieces are finished -
-                                            // enable the user to choose another piece to move
-        {   
-            this.button0.SetActive(true);
-            this.button1.SetActive(true);
-            this.button2.SetActive(true);
-            this.button3.SetActive(true);
-            this.button4.SetActive(true);
-            this.button5.SetActive(true);
-            this.button6.SetActive(true);
-            this.diceButton.SetActive(false);
-        }
-        else if(onRosette == true) //if current move is possible, and the piece you moved is on a rosette
-        {  
-            this.button0.SetActive(false);
-            this.button1.SetActive(false);
-            this.button2.SetActive(false);
-            this.button3.SetActive(false);
-            this.button4.SetActive(false);
-            this.button5.SetActive(false);
-            this.button6.SetActive(false);
-            this.diceButton.SetActive(true); 
-        }
-        else if(winText.active == false) //if current move is possible, and the piece you moved is NOT on a rosette, and white hasn't won
+        // If currentPos equals lastPos after a non-zero roll, the move was rejected. If no white
+        // piece can move with this roll, the turn passes to the AI; otherwise the player is given
+        // the seven piece buttons to pick another piece, and the dice stays hidden. With a roll of
+        // 0, currentPos also equals lastPos, but this branch is skipped and the turn passes on
+        // through the branches below.
+        if(currentPos == lastPos && num != 0 && finished != 6) //if the movement was impossible, but the dice roll wasn't zero and not all the pieces are finished
         {
-            //just get the AI to move if all the current possible moves for the
-            //white pieces are bad/impossible/not possible
-            if((WPiece0Pos + num > 15 || WPiece0Pos + num == WPiece1Pos || //for the piece
+            //just get the AI to move if all the current possible moves for the white pieces are
+            //bad/impossible/not possible: past 15, or before 15 onto a white piece or a black piece on 8
+            if((WPiece0Pos + num > 15 || WPiece0Pos + num < 15 && (WPiece0Pos + num == WPiece1Pos || //for the piece
                 WPiece0Pos + num == WPiece2Pos || WPiece0Pos + num == WPiece3Pos ||
                 WPiece0Pos + num == WPiece4Pos || WPiece0Pos + num == WPiece5Pos ||
-                WPiece0Pos + num == WPiece6Pos) && (WPiece1Pos + num > 15 || WPiece1Pos + num == WPiece0Pos || //statement
+                WPiece0Pos + num == WPiece6Pos ||
+                WPiece0Pos + num == BPiece0Pos && BPiece0Pos == 8 || //on the black rosette
+                WPiece0Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece0Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece0Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece0Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece0Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece0Pos + num == BPiece6Pos && BPiece6Pos == 8)) &&
+                (WPiece1Pos + num > 15 || WPiece1Pos + num < 15 && (WPiece1Pos + num == WPiece0Pos || //statement
                 WPiece1Pos + num == WPiece2Pos || WPiece1Pos + num == WPiece3Pos ||
                 WPiece1Pos + num == WPiece4Pos || WPiece1Pos + num == WPiece5Pos ||
-                WPiece1Pos + num == WPiece6Pos) && (WPiece2Pos + num > 15 || WPiece2Pos + num == WPiece0Pos || //statement
+                WPiece1Pos + num == WPiece6Pos ||
+                WPiece1Pos + num == BPiece0Pos && BPiece0Pos == 8 ||
+                WPiece1Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece1Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece1Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece1Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece1Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece1Pos + num == BPiece6Pos && BPiece6Pos == 8)) &&
+                (WPiece2Pos + num > 15 || WPiece2Pos + num < 15 && (WPiece2Pos + num == WPiece0Pos || //statement
                 WPiece2Pos + num == WPiece1Pos || WPiece2Pos + num == WPiece3Pos ||
                 WPiece2Pos + num == WPiece4Pos || WPiece2Pos + num == WPiece5Pos ||
-                WPiece2Pos + num == WPiece6Pos) && (WPiece3Pos + num > 15 || WPiece3Pos + num == WPiece0Pos || //statement
+                WPiece2Pos + num == WPiece6Pos ||
+                WPiece2Pos + num == BPiece0Pos && BPiece0Pos == 8 ||
+                WPiece2Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece2Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece2Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece2Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece2Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece2Pos + num == BPiece6Pos && BPiece6Pos == 8)) &&
+                (WPiece3Pos + num > 15 || WPiece3Pos + num < 15 && (WPiece3Pos + num == WPiece0Pos || //statement
                 WPiece3Pos + num == WPiece1Pos || WPiece3Pos + num == WPiece2Pos ||
                 WPiece3Pos + num == WPiece4Pos || WPiece3Pos + num == WPiece5Pos ||
-                WPiece3Pos + num == WPiece6Pos) && (WPiece4Pos + num > 15 || WPiece4Pos + num == WPiece0Pos || //statement
+                WPiece3Pos + num == WPiece6Pos ||
+                WPiece3Pos + num == BPiece0Pos && BPiece0Pos == 8 ||
+                WPiece3Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece3Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece3Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece3Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece3Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece3Pos + num == BPiece6Pos && BPiece6Pos == 8)) &&
+                (WPiece4Pos + num > 15 || WPiece4Pos + num < 15 && (WPiece4Pos + num == WPiece0Pos || //statement
                 WPiece4Pos + num == WPiece1Pos || WPiece4Pos + num == WPiece2Pos ||
                 WPiece4Pos + num == WPiece3Pos || WPiece4Pos + num == WPiece5Pos ||
-                WPiece4Pos + num == WPiece6Pos) && (WPiece5Pos + num > 15 || WPiece5Pos + num == WPiece0Pos || //statement
+                WPiece4Pos + num == WPiece6Pos ||
+                WPiece4Pos + num == BPiece0Pos && BPiece0Pos == 8 ||
+                WPiece4Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece4Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece4Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece4Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece4Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece4Pos + num == BPiece6Pos && BPiece6Pos == 8)) &&
+                (WPiece5Pos + num > 15 || WPiece5Pos + num < 15 && (WPiece5Pos + num == WPiece0Pos || //statement
                 WPiece5Pos + num == WPiece1Pos || WPiece5Pos + num == WPiece2Pos ||
                 WPiece5Pos + num == WPiece3Pos || WPiece5Pos + num == WPiece4Pos ||
-                WPiece5Pos + num == WPiece6Pos) && (WPiece6Pos + num > 15 || WPiece6Pos + num == WPiece0Pos || //statement
+                WPiece5Pos + num == WPiece6Pos ||
+                WPiece5Pos + num == BPiece0Pos && BPiece0Pos == 8 ||
+                WPiece5Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece5Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece5Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece5Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece5Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece5Pos + num == BPiece6Pos && BPiece6Pos == 8)) &&
+                (WPiece6Pos + num > 15 || WPiece6Pos + num < 15 && (WPiece6Pos + num == WPiece0Pos || //statement
                 WPiece6Pos + num == WPiece1Pos || WPiece6Pos + num == WPiece2Pos ||
                 WPiece6Pos + num == WPiece3Pos || WPiece6Pos + num == WPiece4Pos ||
-                WPiece6Pos + num == WPiece5Pos))
+                WPiece6Pos + num == WPiece5Pos ||
+                WPiece6Pos + num == BPiece0Pos && BPiece0Pos == 8 ||
+                WPiece6Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
+                WPiece6Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
+                WPiece6Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
+                WPiece6Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
+                WPiece6Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
+                WPiece6Pos + num == BPiece6Pos && BPiece6Pos == 8)))
             {
                 this.button0.SetActive(false);
                 this.button1.SetActive(false);
@@ -951,70 +994,33 @@ public class WhitePieceMovement : MonoBehaviour
                 // activated to take the turn.
                 this.AI.SetActive(true); //AI tries to make a more logical move
             }
-            else if((WPiece0Pos + num == BPiece0Pos && BPiece0Pos == 8 || //for the piece
-                WPiece0Pos + num == BPiece1Pos && BPiece1Pos == 8 || //on the black rosette
-                WPiece0Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece0Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece0Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece0Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece0Pos + num == BPiece6Pos && BPiece6Pos == 8) && //statement
-                (WPiece1Pos + num == BPiece0Pos && BPiece0Pos == 8 || 
-                WPiece1Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
-                WPiece1Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece1Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece1Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece1Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece1Pos + num == BPiece6Pos && BPiece6Pos == 8) && //statement
-                (WPiece2Pos + num == BPiece0Pos && BPiece0Pos == 8 || 
-                WPiece2Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
-                WPiece2Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece2Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece2Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece2Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece2Pos + num == BPiece6Pos && BPiece6Pos == 8) && //statement
-                (WPiece3Pos + num == BPiece0Pos && BPiece0Pos == 8 || 
-                WPiece3Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
-                WPiece3Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece3Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece3Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece3Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece3Pos + num == BPiece6Pos && BPiece6Pos == 8) && //statement
-                (WPiece4Pos + num == BPiece0Pos && BPiece0Pos == 8 || 
-                WPiece4Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
-                WPiece4Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece4Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece4Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece4Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece4Pos + num == BPiece6Pos && BPiece6Pos == 8) && //statement
-                (WPiece5Pos + num == BPiece0Pos && BPiece0Pos == 8 || 
-                WPiece5Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
-                WPiece5Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece5Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece5Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece5Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece5Pos + num == BPiece6Pos && BPiece6Pos == 8) && //statement
-                (WPiece6Pos + num == BPiece0Pos && BPiece0Pos == 8 || 
-                WPiece6Pos + num == BPiece1Pos && BPiece1Pos == 8 ||
-                WPiece6Pos + num == BPiece2Pos && BPiece2Pos == 8 ||
-                WPiece6Pos + num == BPiece3Pos && BPiece3Pos == 8 ||
-                WPiece6Pos + num == BPiece4Pos && BPiece4Pos == 8 ||
-                WPiece6Pos + num == BPiece5Pos && BPiece5Pos == 8 ||
-                WPiece6Pos + num == BPiece6Pos && BPiece6Pos == 8))
+            else //enable the user to choose another piece to move
             {
-                this.button0.SetActive(false);
-                this.button1.SetActive(false);
-                this.button2.SetActive(false);
-                this.button3.SetActive(false);
-                this.button4.SetActive(false);
-                this.button5.SetActive(false);
-                this.button6.SetActive(false);
+                this.button0.SetActive(true);
+                this.button1.SetActive(true);
+                this.button2.SetActive(true);
+                this.button3.SetActive(true);
+                this.button4.SetActive(true);
+                this.button5.SetActive(true);
+                this.button6.SetActive(true);
                 this.diceButton.SetActive(false);
-
-                this.AI.SetActive(true); //AI tries to make a more logical move
             }
-            
+        }
+        else if(onRosette == true) //if current move is possible, and the piece you moved is on a rosette
+        {  
+            this.button0.SetActive(false);
+            this.button1.SetActive(false);
+            this.button2.SetActive(false);
+            this.button3.SetActive(false);
+            this.button4.SetActive(false);
+            this.button5.SetActive(false);
+            this.button6.SetActive(false);
+            this.diceButton.SetActive(true); 
+        }
+        else if(winText.active == false) //if current move is possible, and the piece you moved is NOT on a rosette, and white hasn't won
+        {
             //if all the other pieces have finished and there's no where to go
-            else if(name == "WhitePiece" && WPiece1Pos == 15 && WPiece2Pos == 15 && WPiece3Pos == 15 && WPiece4Pos == 15 && WPiece5Pos == 15 && WPiece6Pos == 15 && currentPos + num > 15)
+            if(name == "WhitePiece" && WPiece1Pos == 15 && WPiece2Pos == 15 && WPiece3Pos == 15 && WPiece4Pos == 15 && WPiece5Pos == 15 && WPiece6Pos == 15 && currentPos + num > 15)
             {
                 this.button0.SetActive(false);
                 this.button1.SetActive(false);
