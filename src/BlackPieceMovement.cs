@@ -423,6 +423,16 @@ public class BlackPieceMovement : MonoBehaviour
         }
       }
 
+      // The black positions are read again now that a refused move is undone, so the icon checks
+      // below see this piece's own square, not the refused one.
+      BPiece0Pos = BPiece0.GetComponent<BlackPieceMovement>().currentPos;
+      BPiece1Pos = BPiece1.GetComponent<BlackPieceMovement>().currentPos;
+      BPiece2Pos = BPiece2.GetComponent<BlackPieceMovement>().currentPos;
+      BPiece3Pos = BPiece3.GetComponent<BlackPieceMovement>().currentPos;
+      BPiece4Pos = BPiece4.GetComponent<BlackPieceMovement>().currentPos;
+      BPiece5Pos = BPiece5.GetComponent<BlackPieceMovement>().currentPos;
+      BPiece6Pos = BPiece6.GetComponent<BlackPieceMovement>().currentPos;
+
       //rest of piece position code:
       if (currentPos == 0)
       {
