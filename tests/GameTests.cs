@@ -64,6 +64,51 @@ public class GameTests
     }
 
     [Fact]
+    public void WhiteSideWithNoMovePassesTheTurn()
+    {
+        //white on 2, 4 and 6 and four waiting, a black piece on 8: 6 is blocked by the black piece,
+        //every other target by a white piece, 2 still by the clicked piece and not by its refused 4
+        GameScene scene = Load(3); //D2 A2
+        White(scene, 0).currentPos = 2;
+        White(scene, 1).currentPos = 4;
+        White(scene, 2).currentPos = 6;
+        PlaceBlack(scene, 0, 8);
+        scene.Click("d");
+
+        Assert.Null(scene.Click("0"));
+
+        Assert.Equal(2u, White(scene, 0).currentPos);
+        Assert.Equal(2u, Black(scene, 1).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
+
+        //five white pieces home, white on 12 and 14: 14 goes past 15 and 12 lands on 14
+        scene = Load(3); //D2 A2
+        FiveWhiteHome(scene, 12, 14);
+        scene.Click("d");
+
+        Assert.Null(scene.Click("6"));
+
+        Assert.Equal(14u, White(scene, 6).currentPos);
+        Assert.Equal(2u, Black(scene, 0).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void RejectedWhiteMoveWithAFinishLeftGivesTheButtonsBack()
+    {
+        //five white pieces home, white on 13 and 14: 14 goes past 15, 13 can still join them on 15
+        GameScene scene = Load(3); //D2
+        FiveWhiteHome(scene, 13, 14);
+        scene.Click("d");
+
+        Assert.Null(scene.Click("6"));
+
+        Assert.Equal(14u, White(scene, 6).currentPos);
+        Assert.Equal("0123456", ButtonsShown(scene));
+        AssertNoBlackMoved(scene);
+    }
+
+    [Fact]
     public void WhiteRosetteGivesTheDiceBack()
     {
         GameScene scene = Load(6); //D4
@@ -130,6 +175,21 @@ public class GameTests
         Assert.Equal(15u, Black(scene, 6).currentPos);
         Assert.True(scene["icon6"].active);
         AssertAt(scene["BlackPiece6"], 7.5f, -2.5f, 13.5f);
+        Assert.Equal("dice", ButtonsShown(scene));
+    }
+
+    [Fact]
+    public void RefusedBlackEntryKeepsItsHomeIcon()
+    {
+        GameScene scene = Load(13); //D3 A3
+        PlaceBlack(scene, 3, 3);
+
+        scene.Click("d");
+        scene.Click("0");
+
+        //the AI takes BlackPiece for 0 + 3 against the white piece on 3, and BlackPiece3 holds 3
+        Assert.Equal(0u, Black(scene, 0).currentPos);
+        Assert.True(scene["icon10"].active);
         Assert.Equal("dice", ButtonsShown(scene));
     }
 
@@ -247,6 +307,18 @@ public class GameTests
             White(scene, i).currentPos = 15;
             scene["button" + i].GetComponent<RectTransform>().localPosition = new Vector3(-950.5f, -573.5f, -0.5f);
         }
+    }
+
+    //white pieces 0 to 4 reached 15 on earlier turns, and pieces 5 and 6 stand on the squares given
+    static void FiveWhiteHome(GameScene scene, uint square5, uint square6)
+    {
+        CountWhiteHome(5);
+        for (int i = 0; i < 5; i++)
+        {
+            White(scene, i).currentPos = 15;
+        }
+        White(scene, 5).currentPos = square5;
+        White(scene, 6).currentPos = square6;
     }
 
     static void SixBlackHome(GameScene scene)
