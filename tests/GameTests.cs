@@ -104,7 +104,7 @@ public class GameTests
         Assert.Null(scene.Click("6"));
 
         Assert.Equal(14u, White(scene, 6).currentPos);
-        Assert.Equal("0123456", ButtonsShown(scene));
+        Assert.Equal("56", ButtonsShown(scene));
         AssertNoBlackMoved(scene);
     }
 
@@ -210,7 +210,7 @@ public class GameTests
     public void WhiteWinEndsTheGame()
     {
         GameScene scene = Load(14); //D3
-        SixWhiteHome(scene);
+        WhitePiecesHome(scene, 6);
         White(scene, 6).currentPos = 12;
         scene.Click("d");
 
@@ -240,7 +240,7 @@ public class GameTests
     public void LastWhitePieceThatCannotMovePassesTheTurn()
     {
         GameScene scene = Load(14); //D3 A2
-        SixWhiteHome(scene);
+        WhitePiecesHome(scene, 6);
         CountWhiteHome(6);
         White(scene, 6).currentPos = 13;
 
@@ -299,24 +299,21 @@ public class GameTests
         typeof(WhitePieceMovement).GetField("finished", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, finished);
     }
 
-    //white pieces 0 to 5 reached 15 on earlier turns, and their buttons moved off the canvas
-    static void SixWhiteHome(GameScene scene)
+    //white pieces 0 to count - 1 reached 15 on earlier turns, and their buttons moved off the canvas
+    static void WhitePiecesHome(GameScene scene, int count)
     {
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < count; i++)
         {
             White(scene, i).currentPos = 15;
             scene["button" + i].GetComponent<RectTransform>().localPosition = new Vector3(-950.5f, -573.5f, -0.5f);
         }
     }
 
-    //white pieces 0 to 4 reached 15 on earlier turns, and pieces 5 and 6 stand on the squares given
+    //white pieces 0 to 4 counted home, and pieces 5 and 6 stand on the squares given
     static void FiveWhiteHome(GameScene scene, uint square5, uint square6)
     {
         CountWhiteHome(5);
-        for (int i = 0; i < 5; i++)
-        {
-            White(scene, i).currentPos = 15;
-        }
+        WhitePiecesHome(scene, 5);
         White(scene, 5).currentPos = square5;
         White(scene, 6).currentPos = square6;
     }
