@@ -1,4 +1,3 @@
-using System.Threading;
 using UnityEngine;
 
 /// <summary>
@@ -90,6 +89,12 @@ public class AI : MonoBehaviour
     bool move1; bool move2; bool move3; bool move4; bool move5; bool move6;
 
     /// <summary>
+    /// The time at which this turn's move is made. Until then each Update returns at once, so the
+    /// frames go on while the AI waits.
+    /// </summary>
+    float moveTime;
+
+    /// <summary>
     /// GameObject.Find returns only active objects, and null when no name matches. All fourteen
     /// pieces must therefore be active under exactly these names when Start runs, or the first
     /// GetComponent call in Update fails. Piece 0 of each colour has no digit in its name.
@@ -114,13 +119,26 @@ public class AI : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call makes one full decision: read the roll and all positions, pick a piece, pause,
+    /// AI moves a piece after a random amount of time, so that a player has time to see what move
+    /// the AI makes. Random here is UnityEngine.Random, since System is not imported. Its int
+    /// overload excludes the upper bound, so the pause lasts 1000 to 1499 ms.
+    /// </summary>
+    void OnEnable()
+    {
+        moveTime = Time.time + Random.Range(1000, 1500) / 1000.0f;
+    }
+
+    /// <summary>
+    /// Each call after the pause makes one decision: read the roll and all positions, pick a piece,
     /// enable that piece, then deactivate. The eight branches below are copies of the same four
     /// tiers and differ only in which piece is left out. A change to a test or to the tier order
     /// has to be repeated in each of them.
     /// </summary>
     void Update() 
     {
+        if (Time.time < moveTime)
+            return;
+
         // The RNG is activated and its result read in the same call, so num is whatever result
         // holds at that moment. Every test below adds num to a position, so the roll for this turn
         // must already be in result when this object becomes active.
@@ -1025,14 +1043,9 @@ public class AI : MonoBehaviour
         }
 
 
-        // AI moves a piece after a random amount of time
-        // so that a player has time to see what move the AI makes
-        Thread.Sleep(Random.Range(1000, 1500));
         // At most one flag can be true, because every tier above is one else-if chain that sets a
         // single flag. Enabling that piece's BlackPieceMovement is the only action taken here, and
         // the move itself is left to that component; with no flag set, the dice is given back.
-        // Random here is UnityEngine.Random, since System is not imported. Its int overload
-        // excludes the upper bound, so the pause above lasts 1000 to 1499 ms.
         if      (move0)
            BPiece0.GetComponent<BlackPieceMovement>().enabled = true;
         else if (move1)

@@ -703,8 +703,9 @@ public class BlackPieceMovement : MonoBehaviour
       }
 
       // Landing on a rosette gives the dark side another turn: the player's controls are hidden
-      // and the AI object is switched on to act.
-      if (onRosette == true)
+      // and the AI object is switched on to act. A piece that stays on its rosette, by a roll of 0
+      // or a refused move, has not landed there and gets none.
+      if (onRosette == true && currentPos != lastPos)
       {
         button0.SetActive(false);
         button1.SetActive(false);

@@ -1006,7 +1006,7 @@ public class WhitePieceMovement : MonoBehaviour
                 this.diceButton.SetActive(false);
             }
         }
-        else if(onRosette == true) //if current move is possible, and the piece you moved is on a rosette
+        else if(onRosette == true && currentPos != lastPos) //if current move is possible, and the piece you moved landed on a rosette
         {  
             this.button0.SetActive(false);
             this.button1.SetActive(false);
@@ -1017,7 +1017,7 @@ public class WhitePieceMovement : MonoBehaviour
             this.button6.SetActive(false);
             this.diceButton.SetActive(true); 
         }
-        else if(winText.active == false) //if current move is possible, and the piece you moved is NOT on a rosette, and white hasn't won
+        else if(winText.active == false) //if current move is possible, and the piece you moved did NOT land on a rosette, and white hasn't won
         {
             //if all the other pieces have finished and there's no where to go
             if(name == "WhitePiece" && WPiece1Pos == 15 && WPiece2Pos == 15 && WPiece3Pos == 15 && WPiece4Pos == 15 && WPiece5Pos == 15 && WPiece6Pos == 15 && currentPos + num > 15)

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -68,7 +69,7 @@ public class GameTests
     {
         //white on 2, 4 and 6 and four waiting, a black piece on 8: 6 is blocked by the black piece,
         //every other target by a white piece, 2 still by the clicked piece and not by its refused 4
-        GameScene scene = Load(3); //D2 A2
+        GameScene scene = Load(37); //D2 A2
         White(scene, 0).currentPos = 2;
         White(scene, 1).currentPos = 4;
         White(scene, 2).currentPos = 6;
@@ -82,7 +83,7 @@ public class GameTests
         Assert.Equal("dice", ButtonsShown(scene));
 
         //five white pieces home, white on 12 and 14: 14 goes past 15 and 12 lands on 14
-        scene = Load(3); //D2 A2
+        scene = Load(37); //D2 A2
         FiveWhiteHome(scene, 12, 14);
         scene.Click("d");
 
@@ -119,6 +120,16 @@ public class GameTests
         Assert.Equal(4u, White(scene, 0).currentPos);
         Assert.Equal("dice", ButtonsShown(scene));
         AssertNoBlackMoved(scene);
+
+        //a roll of 0 leaves the piece on its rosette, where it did not land: the AI moves
+        scene = Load(9); //D0 A2
+        White(scene, 0).currentPos = 4;
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal(4u, White(scene, 0).currentPos);
+        Assert.Equal(2u, Black(scene, 0).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
     }
 
     [Fact]
@@ -142,7 +153,7 @@ public class GameTests
     [Fact]
     public void AITurnPrefersACaptureAndMovesByItsOwnRoll()
     {
-        GameScene scene = Load(1); //D1 A2
+        GameScene scene = Load(8); //D1 A2
         PlaceBlack(scene, 0, 1);
         PlaceBlack(scene, 3, 3);
         White(scene, 1).currentPos = 5;
@@ -150,8 +161,12 @@ public class GameTests
         scene["button1"].GetComponent<RectTransform>().localPosition = new Vector3(-481.09f, -285.9f, 5.52f);
 
         scene.Click("d");
+        FrameGaps frames = new GameObject("frames").AddComponent<FrameGaps>();
         scene.Click("6");
 
+        //the AI waits a second or so before it moves, and the frames go on meanwhile
+        Assert.InRange(frames.last, 1000, 3000);
+        Assert.InRange(frames.longest, 0, 500);
         Assert.Equal("2", scene.NumberShown);
         Assert.Equal(5u, Black(scene, 3).currentPos);
         Assert.Equal(1u, Black(scene, 0).currentPos);
@@ -164,7 +179,7 @@ public class GameTests
     [Fact]
     public void BlackRosettePlaysAgainAndIconsFollowLeavingHomeAndFinishing()
     {
-        GameScene scene = Load(134); //D1 A4 A2
+        GameScene scene = Load(102); //D1 A4 A2
         PlaceBlack(scene, 6, 13);
 
         scene.Click("d");
@@ -176,12 +191,24 @@ public class GameTests
         Assert.True(scene["icon6"].active);
         AssertAt(scene["BlackPiece6"], 7.5f, -2.5f, 13.5f);
         Assert.Equal("dice", ButtonsShown(scene));
+
+        //BlackPiece on the rosette 4 is refused 6, held by BlackPiece1: it did not land, so no other turn
+        scene = Load(14); //D3 A2
+        PlaceBlack(scene, 0, 4);
+        PlaceBlack(scene, 1, 6);
+        scene.Click("d");
+        scene.Click("0");
+
+        Assert.Equal("2", scene.NumberShown);
+        Assert.Equal(4u, Black(scene, 0).currentPos);
+        Assert.Equal(6u, Black(scene, 1).currentPos);
+        Assert.Equal("dice", ButtonsShown(scene));
     }
 
     [Fact]
     public void RefusedBlackEntryKeepsItsHomeIcon()
     {
-        GameScene scene = Load(13); //D3 A3
+        GameScene scene = Load(23); //D3 A3
         PlaceBlack(scene, 3, 3);
 
         scene.Click("d");
@@ -346,6 +373,20 @@ public class GameTests
             }
         }
         return shown;
+    }
+
+    //runs last in each frame, and keeps the time of the last frame and the longest time between two, in ms
+    class FrameGaps : MonoBehaviour
+    {
+        readonly Stopwatch clock = Stopwatch.StartNew();
+        public long last;
+        public long longest;
+
+        void Update()
+        {
+            longest = System.Math.Max(longest, clock.ElapsedMilliseconds - last);
+            last = clock.ElapsedMilliseconds;
+        }
     }
 
     static void AssertAt(GameObject gameObject, float x, float y, float z)
