@@ -258,7 +258,7 @@ public class WhitePieceMovement : MonoBehaviour
         buttonEndZ = -0.5f;
 
         //thirty three point seven seven one
-        buttonNormRotX = 33.7709999f;
+        buttonNormRotX = 33.771f;
         //negative nineteen point seven four three
         buttonNormRotY = -19.743f;
         //negative twelve point four thirty four
