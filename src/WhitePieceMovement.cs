@@ -98,7 +98,7 @@ public class WhitePieceMovement : MonoBehaviour
     private float buttonRotY;
     private float buttonRotZ;
 
-    //start·x·pos·coords·for·symbol·groups·in·canvas
+    //start x pos coords for symbol groups in canvas
     private float buttonStartX;
 
     //z pos coords for symbols on table
